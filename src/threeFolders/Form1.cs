@@ -10,11 +10,9 @@ using System.Drawing.Printing;
 using System.IO;
 using Vintasoft.Imaging;
 using Vintasoft.Imaging.Pdf;
-using Vintasoft.Imaging.Pdf.ImageEncoders;
 using Vintasoft.Imaging.Pdf.Processing;
 using Vintasoft.Imaging.Pdf.Processing.PdfA;
 using PDF2PFDA;
-using Log.Common;
 
 namespace ThreeFolders
 {
@@ -233,8 +231,8 @@ namespace ThreeFolders
                     }
                     foreach (string path in Directory.GetFiles(folder1, "*.pdf"))
                     {
-                        string name2 = folder2 + "\\" + Path.GetFileName(path);
-                        string name3 = folder3 + "\\" + Path.GetFileName(path);
+                        string name2 = Path.Combine(folder2, Path.GetFileName(path));
+                        string name3 = Path.Combine(folder3, Path.GetFileName(path));
                         if (File.Exists(name2) && File.Exists(name3))
                         {
                             files.Add(path);
@@ -248,9 +246,9 @@ namespace ThreeFolders
                             form.Status("Processing file " + (i + 1).ToString() + " of " + files.Count.ToString());
                         }
                         string path1 = files[i];
-                        string[] group = { files[i], folder2 + "\\" + Path.GetFileName(path1), folder3 + "\\" + Path.GetFileName(path1) };
-                        string path = output1 + "\\" + Path.GetFileName(path1);
-                        string path_2 = output2 + "\\" + Path.GetFileName(path1);
+                        string[] group = { files[i], Path.Combine(folder2, Path.GetFileName(path1)), Path.Combine(folder3, Path.GetFileName(path1)) };
+                        string path = Path.Combine(output1, Path.GetFileName(path1));
+                        string path_2 = Path.Combine(output2, Path.GetFileName(path1));
                         string workingPath = path;
                         try
                         {
@@ -329,7 +327,7 @@ namespace ThreeFolders
                             {
                                 if (File.Exists(g))
                                 {
-                                    Log(error + "\\errors.log", g + " *** processing error: " + ex.Message);
+                                    Log(Path.Combine(error, "errors.log"), g + " *** processing error: " + ex.Message);
                                     MoveToErr(error, g);
                                     errcount++;
                                 }
@@ -338,19 +336,19 @@ namespace ThreeFolders
                     }
                     foreach (string f in Directory.GetFiles(folder1, "*.pdf"))
                     {
-                        Log(error + "\\errors.log", f + " *** unpaired");
+                        Log(Path.Combine(error, "errors.log"), f + " *** unpaired");
                         MoveToErr(error, f);
                         errcount++;
                     }
                     foreach (string f in Directory.GetFiles(folder2, "*.pdf"))
                     {
-                        Log(error + "\\errors.log", f + " *** unpaired");
+                        Log(Path.Combine(error, "errors.log"), f + " *** unpaired");
                         MoveToErr(error, f);
                         errcount++;
                     }
                     foreach (string f in Directory.GetFiles(folder3, "*.pdf"))
                     {
-                        Log(error + "\\errors.log", f + " *** unpaired");
+                        Log(Path.Combine(error, "errors.log"), f + " *** unpaired");
                         MoveToErr(error, f);
                         errcount++;
                     }
@@ -450,8 +448,8 @@ namespace ThreeFolders
                             form.Status("Processing file " + (i + 1).ToString() + " of " + files.Count.ToString());
                             i++;
                         }
-                        string path = output1 + "\\" + name;
-                        string path_2 = output2 + "\\" + name;
+                        string path = Path.Combine(output1, name);
+                        string path_2 = Path.Combine(output2, name);
                         string workingPath = path;
                         try
                         {
@@ -530,7 +528,7 @@ namespace ThreeFolders
                             {
                                 if (File.Exists(g))
                                 {
-                                    Log(error + "\\errors.log", g + " *** processing error: " + ex.Message);
+                                    Log(Path.Combine(error, "errors.log"), g + " *** processing error: " + ex.Message);
                                     MoveToErr(error, g);
                                     errcount++;
                                 }
@@ -554,7 +552,7 @@ namespace ThreeFolders
 
         private static void MoveToErr(string errFolder, string path)
         {
-            string newPath = errFolder + "\\" + Path.GetFileName(Path.GetDirectoryName(path)) + "\\" + Path.GetFileName(path);
+            string newPath = Path.Combine(errFolder, Path.GetFileName(Path.GetDirectoryName(path)), Path.GetFileName(path));
             try
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(newPath));
