@@ -278,6 +278,7 @@ namespace ThreeFolders
                                 }
                                 else
                                 {
+                                    Directory.CreateDirectory(output2);
                                     result.Save(path_2);
                                     workingPath = path_2;
                                 }
@@ -479,6 +480,7 @@ namespace ThreeFolders
                                 }
                                 else
                                 {
+                                    Directory.CreateDirectory(output2);
                                     result.Save(path_2);
                                     workingPath = path_2;
                                 }

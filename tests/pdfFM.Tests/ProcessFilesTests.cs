@@ -90,17 +90,22 @@ namespace PdfFM.Tests
         }
 
         [Fact]
-        public void ResultsLongerThanThePageLimitGoToOutputFolder2()
+        public void ResultsLongerThanThePageLimitGoToOutputFolder2EvenWhenItDoesNotExistYet()
         {
-            WriteTrio("three.pdf", 1);
-            WriteTrio("four.pdf", 2);
+            foreach (bool check in new[] { true, false })
+            {
+                Directory.Delete(Dir("out1"), true);
+                Directory.Delete(Dir("out2"), true);
+                WriteTrio("three.pdf", 1);
+                WriteTrio("four.pdf", 2);
 
-            Run(true, 3);
+                Run(check, 3);
 
-            Assert.True(File.Exists(Path.Combine(Dir("out1"), "three.pdf")));
-            Assert.False(File.Exists(Path.Combine(Dir("out2"), "three.pdf")));
-            Assert.True(File.Exists(Path.Combine(Dir("out2"), "four.pdf")));
-            Assert.False(File.Exists(Path.Combine(Dir("out1"), "four.pdf")));
+                Assert.True(File.Exists(Path.Combine(Dir("out1"), "three.pdf")));
+                Assert.False(File.Exists(Path.Combine(Dir("out2"), "three.pdf")));
+                Assert.True(File.Exists(Path.Combine(Dir("out2"), "four.pdf")));
+                Assert.False(File.Exists(Path.Combine(Dir("out1"), "four.pdf")));
+            }
         }
 
         [Fact]
