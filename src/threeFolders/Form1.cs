@@ -153,7 +153,7 @@ namespace ThreeFolders
             BrowseFolder(textBoxErr);
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxPdfa_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBoxPdfa.Checked)
             {
@@ -793,7 +793,7 @@ namespace ThreeFolders
             this.checkBoxPdfa.TabIndex = 21;
             this.checkBoxPdfa.Text = "Convert to PDF/A";
             this.checkBoxPdfa.UseVisualStyleBackColor = true;
-            this.checkBoxPdfa.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxPdfa.CheckedChanged += new System.EventHandler(this.checkBoxPdfa_CheckedChanged);
             // 
             // comboBoxPdfa
             // 
